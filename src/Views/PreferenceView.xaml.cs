@@ -15,8 +15,6 @@ using Talrotro.OfficeTools.Infrastructure;
 using Talrotro.OfficeTools.Infrastructure.Office.Types;
 using Talrotro.OfficeTools.Infrastructure.Preferences;
 using Talrotro.Util;
-using Talrotro.Util.Logging;
-using Talrotro.Util.Logging.Writers;
 using Talrotro.Util.ServiceAdapters;
 using Talrotro.Util.Threading;
 
