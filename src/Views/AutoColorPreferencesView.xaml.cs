@@ -39,6 +39,10 @@ namespace Talrotro.OfficeTools.Preferences.Views
         constantColorPicker.MakeOffice2003();
         linkColorPicker.MakeOffice2003();
       }
+
+      formulaColorPicker.SelectedColor = GetColorInfo( autoColorPalletes.FormulaColor );
+      constantColorPicker.SelectedColor = GetColorInfo( autoColorPalletes.ConstantColor );
+      linkColorPicker.SelectedColor = GetColorInfo( autoColorPalletes.LinkColor );
     }
 
     /// <summary>
@@ -90,6 +94,9 @@ namespace Talrotro.OfficeTools.Preferences.Views
     public void UpdatePreferences()
     {
       AutoColorPalletes autoColorPalletex = PreferencesManager.Instance.Preferences.AutoColorPreferences;
+      autoColorPalletex.FormulaColor = GetColorInt( formulaColorPicker.SelectedColor );
+      autoColorPalletex.ConstantColor = GetColorInt( constantColorPicker.SelectedColor );
+      autoColorPalletex.LinkColor = GetColorInt( linkColorPicker.SelectedColor );
     }
 
     public string Title { get; set; }

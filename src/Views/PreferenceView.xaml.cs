@@ -73,8 +73,8 @@ namespace Talrotro.OfficeTools.Preferences.Views
             //there should be an App object for all the office tools to use
             switch (_smartClientHostAdapter.OfficeApplicationType)
             {
-                // In Excel no tabs are created, so Views stays empty and OK only saves the
-                // preferences and plays the confirmation.
+                // In Excel the Auto Color and Error Substitution tabs are created inside the rented
+                // callback, since Auto Color needs the rented Excel's version.
                 case OfficeApplicationType.Excel:
                 {
                     // The storyboard is looked up only inside the rented callback; if that
@@ -83,6 +83,8 @@ namespace Talrotro.OfficeTools.Preferences.Views
                     _smartClientHostAdapter.RentOfficeApplicationInstance<Microsoft.Office.Interop.Excel.Application>(
                         app =>
                         {
+                            CreateView("Auto Color", new AutoColorPreferencesView(Double.Parse(app.Version, System.Globalization.CultureInfo.InvariantCulture)));
+                            CreateView("Error Substitution", new ErrorSubstitutionPreferencesView());
                             _storyBoardApplyChanges = (Storyboard)(FindResource("storyBoardAppliedChanges"));
                             return;
                         });
@@ -93,6 +95,7 @@ namespace Talrotro.OfficeTools.Preferences.Views
                     // Word gets no Office application instance, so only tabs that need no app are
                     // created here; the feature flags decide which optional tabs appear.
                     CreateView("Shape Library", new ShapeLibraryPreferencesView());
+                    CreateView("Data in Word", new DataInWordPreferencesView());
 
                     if (ApiRegistrySettings.IsEnabledForInsertSection.Value)
                     {
@@ -129,6 +132,7 @@ namespace Talrotro.OfficeTools.Preferences.Views
                             // in this same order.
                             CreateView("Slide Library", new SlideLibraryPreferencesView());
                             CreateView("Shape Library", new ShapeLibraryPreferencesView());
+                            CreateView("Logo Library", new LogoLibraryPreferencesView());
                             CreateView("New Presentation", new NewPresentationPreferencesView());
                             CreateView("Table of Contents", new TOCPreferencesView(app, smartClientPowerPointComponent));
                             CreateView("Dividers", new DividerPreferencesView(app, smartClientPowerPointComponent));
