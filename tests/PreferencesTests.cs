@@ -79,6 +79,25 @@ namespace Talrotro.OfficeTools.Preferences.Tests
         }
 
         [Fact]
+        public void TheSavedSlideSurvivesATabOpenedTwiceAndSaved()
+        {
+            Shared.TableOfContentsPreferences = new TOCPreferences { SlideIndex = 3 };
+            Shared.SlideFooterPreferences = new SlideFooterPreferences { SlideIndex = 3 };
+            Shared.SectionDividerPreferences = new DividerPreferences { SlideIndex = 3 };
+
+            new TOCPreferencesViewModel(null, null);
+            new FooterPreferencesViewModel(null, null);
+            new DividerPreferenceViewModel(null, null);
+            new TOCPreferencesViewModel(null, null).UpdatePreferences();
+            new FooterPreferencesViewModel(null, null).UpdatePreferences();
+            new DividerPreferenceViewModel(null, null).UpdatePreferences();
+
+            Assert.Equal(
+                new[] { 3, 3, 3 },
+                new[] { Shared.TableOfContentsPreferences.SlideIndex, Shared.SlideFooterPreferences.SlideIndex, Shared.SectionDividerPreferences.SlideIndex });
+        }
+
+        [Fact]
         public void AMissingSettingsFileGivesDefaultsWithEveryPartCreated()
         {
             File.Delete(PreferencesCollection.SettingsFile);

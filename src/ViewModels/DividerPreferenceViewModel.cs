@@ -38,19 +38,20 @@ namespace Talrotro.OfficeTools.Preferences.ViewModels
             // before the selection steps below.
             SelectedPath = preferences.SourceFilePath;
 
-            // SlideIndex is stored 1-based, and zero means no slide was saved. The stored value is
-            // decremented in place to get a list position, so the shared object holds the 0-based
-            // value until UpdatePreferences writes it back.
-            if (preferences.SlideIndex > 0)
+            // SlideIndex is stored 1-based, and zero means no slide was saved. A copy of the stored
+            // value is decremented to get a list position, so the shared object keeps the 1-based
+            // value.
+            int slideIndex = preferences.SlideIndex;
+            if (slideIndex > 0)
             {
-                preferences.SlideIndex -= 1;
+                slideIndex -= 1;
             }
 
             // The count check keeps a stale index from a template with fewer slides from throwing.
             // In that case no slide is selected.
-            if (SelectedSlide != null && SelectedSlide.Items.Count > preferences.SlideIndex)
+            if (SelectedSlide != null && SelectedSlide.Items.Count > slideIndex)
             {
-                SelectedSlide.Selection = SelectedSlide.Items[preferences.SlideIndex];
+                SelectedSlide.Selection = SelectedSlide.Items[slideIndex];
             }
 
             if (SelectedShape1 != null)

@@ -28,20 +28,21 @@ namespace Talrotro.OfficeTools.Preferences.ViewModels
             var preferences = PreferencesManager.Instance.Preferences.SlideFooterPreferences;
             SelectedPath = preferences.SourceFilePath;
             // The saved SlideIndex is 1-based and is converted here to a 0-based index into Items;
-            // this changes the stored preference object itself, and UpdatePreferences converts it
-            // back by adding 1.
-            if (preferences.SlideIndex > 0)
+            // the stored preference object keeps the 1-based value, and UpdatePreferences stores
+            // the selection by adding 1.
+            int slideIndex = preferences.SlideIndex;
+            if (slideIndex > 0)
             {
-                preferences.SlideIndex = preferences.SlideIndex - 1;
+                slideIndex = slideIndex - 1;
             }
 
             if (SelectedSlide != null)
             {
                 // An index beyond the slides now in the file leaves the slide unselected rather
                 // than throwing.
-                if (SelectedSlide.Items.Count > preferences.SlideIndex)
+                if (SelectedSlide.Items.Count > slideIndex)
                 {
-                    SelectedSlide.Selection = SelectedSlide.Items[preferences.SlideIndex];
+                    SelectedSlide.Selection = SelectedSlide.Items[slideIndex];
                 }
             }
 

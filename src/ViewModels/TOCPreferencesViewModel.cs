@@ -94,23 +94,24 @@ namespace Talrotro.OfficeTools.Preferences.ViewModels
         /// </summary>
         protected virtual void Initialize()
         {
-            // This is the shared preferences instance; the index conversion below changes it in
-            // place.
+            // This is the shared preferences instance; the index conversion below works on a copy,
+            // so the stored value stays 1-based.
             TOCPreferences preferences = PreferencesManager.Instance.Preferences.TableOfContentsPreferences;
 
             SelectedPath = preferences.SourceFilePath;
 
             // The stored index is 1-based, and zero means unset. Decrementing turns it into a list
             // position: a stored 2 selects item 1.
-            if (preferences.SlideIndex > 0)
+            int slideIndex = preferences.SlideIndex;
+            if (slideIndex > 0)
             {
-                preferences.SlideIndex -= 1;
+                slideIndex -= 1;
             }
 
             // Guards against a saved index past the end of the current slide list.
-            if (SelectedSlide != null && SelectedSlide.Items.Count > preferences.SlideIndex)
+            if (SelectedSlide != null && SelectedSlide.Items.Count > slideIndex)
             {
-                SelectedSlide.Selection = SelectedSlide.Items[preferences.SlideIndex];
+                SelectedSlide.Selection = SelectedSlide.Items[slideIndex];
             }
 
             // Set before the selector lookup so the saved name is kept even when no shape selector
