@@ -47,11 +47,11 @@ namespace Talrotro.OfficeTools.Preferences.Views
       Title = "Error Substitution";
       InitializeComponent();
       // The view binds to itself, so the XAML reads ErrorReplacements and DefaultReplacement from
-      // these properties.
+      // these properties; DefaultReplacement raises no change notice, so it is set first.
+      DefaultReplacement = ErrorSubstitution.DefaultReplacement;
       DataContext = this;
 
       modeColumn.ItemsSource = ErrorSubstitution.Modes;
-      DefaultReplacement = ErrorSubstitution.DefaultReplacement;
     }
 
     #endregion //Constructors
