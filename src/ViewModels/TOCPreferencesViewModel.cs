@@ -27,7 +27,7 @@ namespace Talrotro.OfficeTools.Preferences.ViewModels
         /// <summary>
         /// The Powerpoint Component variable.
         /// </summary>
-        private readonly IPowerPointComponent _powerPoitnComponent;
+        private readonly IPowerPointComponent _powerPointComponent;
 
         /// <summary>
         /// The selected path variable.
@@ -81,7 +81,7 @@ namespace Talrotro.OfficeTools.Preferences.ViewModels
             // The fields are assigned before Initialize runs, because Initialize sets
             // SelectedPath, and Update then needs the PowerPoint component.
             _app = app;
-            _powerPoitnComponent = powerPointComponent;
+            _powerPointComponent = powerPointComponent;
 
             // This is a virtual call made from the constructor, so a derived class's Initialize
             // runs before that derived class's constructor body. An override must not depend on
@@ -372,7 +372,7 @@ namespace Talrotro.OfficeTools.Preferences.ViewModels
                 // is passed on as null.
                 System.IO.FileSystemInfo info = folder.GetFileSystemInfos(filename).FirstOrDefault();
 
-                SelectedSlide = new SlideFileSystemViewModel(info, _powerPoitnComponent) { SelectionOnly = true };
+                SelectedSlide = new SlideFileSystemViewModel(info, _powerPointComponent) { SelectionOnly = true };
 
                 // The collection holds both the view model and a view bound to it, so the items
                 // are typed as object.
