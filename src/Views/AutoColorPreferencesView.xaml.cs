@@ -93,10 +93,10 @@ namespace Talrotro.OfficeTools.Preferences.Views
 
     public void UpdatePreferences()
     {
-      AutoColorPalletes autoColorPalletex = PreferencesManager.Instance.Preferences.AutoColorPreferences;
-      autoColorPalletex.FormulaColor = GetColorInt( formulaColorPicker.SelectedColor );
-      autoColorPalletex.ConstantColor = GetColorInt( constantColorPicker.SelectedColor );
-      autoColorPalletex.LinkColor = GetColorInt( linkColorPicker.SelectedColor );
+      AutoColorPalletes autoColorPalletes = PreferencesManager.Instance.Preferences.AutoColorPreferences;
+      autoColorPalletes.FormulaColor = GetColorInt( formulaColorPicker.SelectedColor );
+      autoColorPalletes.ConstantColor = GetColorInt( constantColorPicker.SelectedColor );
+      autoColorPalletes.LinkColor = GetColorInt( linkColorPicker.SelectedColor );
     }
 
     public string Title { get; set; }

@@ -21,9 +21,9 @@ namespace Talrotro.OfficeTools.Preferences.Views
             
             InitializeComponent();
 
-            var slideUrlReplacements = PreferencesManager.Instance.Preferences.SlideLibraryPreferences;
-            templateFolderPath.SelectedPath = slideUrlReplacements.TemplateFolderPath;
-            presentationsFolderPath.SelectedPath = slideUrlReplacements.PresentationFolderPath;
+            var slideLibraryPreferences = PreferencesManager.Instance.Preferences.SlideLibraryPreferences;
+            templateFolderPath.SelectedPath = slideLibraryPreferences.TemplateFolderPath;
+            presentationsFolderPath.SelectedPath = slideLibraryPreferences.PresentationFolderPath;
         }
 
         #region IPreferenceView Members
