@@ -20,7 +20,7 @@ namespace Talrotro.OfficeTools.Preferences.Views
       shapeLabel1.Content = "Title";
       shapeLabel2.Content = "Sub Title";
       // The second shape picker is shown here because the footer view hides it.
-      shapeLabel2.Visibility = shapeComboBox2.Visibility = Visibility.Visible;
+      shapeLabel2.Visibility = shapeTextBox2.Visibility = Visibility.Visible;
       filePathLabel.Content = "Divider file";
     }
 

@@ -18,7 +18,7 @@ namespace Talrotro.OfficeTools.Preferences.Views
     {
       filePathLabel.Content = "Footer file";
       shapeLabel1.Content = "Footer Shape";
-      shapeLabel2.Visibility = shapeComboBox2.Visibility = Visibility.Hidden;
+      shapeLabel2.Visibility = shapeTextBox2.Visibility = Visibility.Hidden;
     }
 
     /// <summary>

@@ -39,7 +39,7 @@ namespace Talrotro.OfficeTools.Preferences.Views
             // This view uses only one shape name, so the second row stays hidden; subclasses share
             // this XAML.
             shapeLabel2.Visibility = System.Windows.Visibility.Collapsed;
-            shapeComboBox2.Visibility = System.Windows.Visibility.Collapsed;
+            shapeTextBox2.Visibility = System.Windows.Visibility.Collapsed;
         }
 
         /// <summary>
