@@ -15,8 +15,6 @@ namespace Talrotro.OfficeTools.Preferences.Views
 
     #region Constructors
 
-    #region Constructors
-
     /// <summary>
     /// Creates a new LinkManagerPreferencesView.
     /// </summary>
@@ -66,8 +64,6 @@ namespace Talrotro.OfficeTools.Preferences.Views
         disableShapeCaching.IsEnabled = false;
       }
     }
-
-    #endregion //Constructors
 
     #endregion //Constructors
 
